@@ -19,6 +19,9 @@ namespace Vista.Common.Mail
         }
         public void SendMail(MailMessage Message) {
             _smtpClient.Send(Message);
+            if (Utility.EnableLogging) {
+                Utility.LogMessage("Sent \"" + Message.Subject + "\" to " + Message.To);
+            }
         }
     }
 }
