@@ -10,15 +10,14 @@ namespace Vista.Common.Mail
         /// </summary>
         internal static string GetSetting(string Name, IniSections Section, string DefaultValue)
         {
-            return (Config.GetIniSetting(APP_NAME, Section.ToString(), Name, DefaultValue));
+            return Config.GetIniSetting(APP_NAME, Section.ToString(), Name, DefaultValue);
         }
         internal static bool EnableLogging
         {
             get
             {
-                // Only an exact, case-sensitive "Y" turns logging on; a missing setting defaults
-                // to "N", and null is treated as empty.
-                return string.CompareOrdinal(GetSetting("EnableLogging", IniSections.LOGGING, "N") ?? string.Empty, "Y") == 0;
+                // Only an exact, case-sensitive "Y" turns logging on; a missing setting defaults to "N".
+                return GetSetting("EnableLogging", IniSections.LOGGING, "N") == "Y";
             }
         }
         internal static void LogMessage(String Message)
