@@ -6,7 +6,7 @@ namespace Vista.Common.Mail
     {
         private const String APP_NAME = "visEmail";
         /// <summary>
-        /// Reads from the visEmail section of settings, using the enum member name as the section.
+        /// Reads a visEmail setting, using the enum member name as the section.
         /// </summary>
         internal static string GetSetting(string Name, IniSections Section, string DefaultValue)
         {
